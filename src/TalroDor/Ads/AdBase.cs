@@ -108,7 +108,7 @@ namespace TalroDor.Ads
         // 播放视频
         public void androidShipin()
         {
-
+            GarletraSDKManager.instance.ShowRewardedVideo(RewardCallBack);
         }
         //游戏开始时设置
         public void AllGGTimeChaPin()
@@ -200,6 +200,8 @@ namespace TalroDor.Ads
         /// <param name="_successfulcallback">Successful callback.</param>
         public void ShowRewardVideoAd(int iapid, UnityAction<bool> _successfulcallback)
         {
+            Successfulcallback = _successfulcallback;
+            androidShipin();
         }
 
 

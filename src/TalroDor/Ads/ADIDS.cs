@@ -1,0 +1,6 @@
+namespace TalroDor.Ads
+{
+    public class ADIDS
+    {
+    }
+}
