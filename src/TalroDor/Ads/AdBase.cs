@@ -20,10 +20,10 @@ namespace TalroDor.Ads
             {
                 new GameObject("Garletra").AddComponent<GarletraSDKManager>();
             }
-            Awake1();
+            Init();
 
         }
-        void Awake1()
+        void Init()
         {
             AdBase.instance = this;
             DontDestroyOnLoad(this);
